@@ -37,19 +37,22 @@ namespace MaterialDesignColors
     {
         private static readonly int[] Shades = { 50, 100, 200, 300, 400, 500, 600, 700, 800, 900 };
 
-        public SwatchesProvider()
+        // The palette is read once; every provider hands out the same swatches.
+        private static readonly List<Swatch> Palette = ReadPalette();
+
+        public IEnumerable<Swatch> Swatches => Palette;
+
+        private static List<Swatch> ReadPalette()
         {
             // Each palette line: the swatch name, then the hex RGB of the ten shades.
             using var reader = new StreamReader(typeof(SwatchesProvider).Assembly.GetManifestResourceStream("material-palette.txt"));
-            Swatches = reader.ReadToEnd().Split('\n')
+            return reader.ReadToEnd().Split('\n')
                 .Where(line => !line.StartsWith("#"))
                 .Select(line => line.Split(' ', System.StringSplitOptions.RemoveEmptyEntries | System.StringSplitOptions.TrimEntries))
                 .Where(fields => fields.Length == Shades.Length + 1)
                 .Select(fields => new Swatch(fields[0], Shades.Select((shade, i) => new Hue("Primary" + shade, ToColor(fields[i + 1]))).ToList()))
                 .ToList();
         }
-
-        public IEnumerable<Swatch> Swatches { get; }
 
         private static Color ToColor(string hex)
         {
