@@ -53,8 +53,7 @@ namespace SkpThumbApp.ViewModels
 
             try
             {
-                var di = new DirectoryInfo(FullPath);
-                subDirs = di.GetDirectories();
+                subDirs = new DirectoryInfo(FullPath).GetDirectories();
             }
             catch { /* アクセス拒否などは無視 */ }
 
@@ -69,12 +68,11 @@ namespace SkpThumbApp.ViewModels
 
                 // Each child gets one placeholder so the tree draws an expander before its
                 // contents are read.
-                var dummyItem = new FolderItemViewModel
+                node.Items.Add(new FolderItemViewModel
                 {
                     Name = "Loading...",
                     IsDummy = true
-                };
-                node.Items.Add(dummyItem);
+                });
 
                 Items.Add(node);
             }
