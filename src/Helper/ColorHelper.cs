@@ -75,7 +75,7 @@ namespace SkpThumbApp.Helper
 
             var res = Application.Current.Resources;
 
-            // Each call rebuilds the swatch list, so this does ten full lookups.
+            // Each call looks its swatch up anew, so this does ten lookups.
             res["Primary50Brush"] = GetMaterialBrush(primaryColorName, 50);
             res["Primary100Brush"] = GetMaterialBrush(primaryColorName, 100);
             res["Primary200Brush"] = GetMaterialBrush(primaryColorName, 200);
